@@ -33,12 +33,12 @@ public class SoundsManager : MonoBehaviour {
 			case 2: // background
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource1.GetComponent<AudioSource>().clip = background1;
-				GetComponent<AudioSource>().Play();
+				audioSource1.GetComponent<AudioSource>().Play();
 				break;
 			case 3: // background
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource1.GetComponent<AudioSource>().clip = background2;
-				GetComponent<AudioSource>().Play();
+				audioSource1.GetComponent<AudioSource>().Play();
 				break;
 			case 4: // bite Rope
 				PlayerPrefs.SetInt("soundvalue" ,0);

@@ -139,9 +139,19 @@ namespace UnityEngine {
 
 	public class AudioSource : Component {
 		public AudioClip clip;
-		public bool mute;
+		bool muted;
 
-		public void Play () { Debug.Log (name + ": plays " + clip?.name + (mute ? " (muted)" : "")); }
+		// A change of mute is heard, so it is logged; setting it again is not.
+		public bool mute {
+			get => muted;
+			set {
+				if (value != muted)
+					Debug.Log (name + (value ? ": muted" : ": unmuted"));
+				muted = value;
+			}
+		}
+
+		public void Play () { Debug.Log (name + ": plays " + clip?.name + (muted ? " (muted)" : "")); }
 	}
 
 	public class Texture : Object {

@@ -101,6 +101,10 @@ public class GameTests {
 		Run ("sound 8", "wait 1");
 		Assert.Equal (8, PlayerPrefs.GetInt ("soundvalue"));
 		Assert.Contains ("Sounds: plays bite (muted)", Run ("sound 4"));
+		string[] lines = Run ("sound 9", "sound 2", "sound 10", "wait 1", "sound 5");
+		Assert.Contains ("Music: plays background1", lines);
+		Assert.Single (lines, "Music: muted");
+		Assert.Contains ("Sounds: plays wow", lines);
 	}
 
 	[Fact]

@@ -23,6 +23,7 @@ public class AdsNetwork : MonoBehaviour {
 
 		CreateChartboostAppId ();
 		CacheChartboostInterstitial ();
+		CacheChartboostRewardedVideo ();
 
 	}
 
@@ -88,6 +89,14 @@ public class AdsNetwork : MonoBehaviour {
 		Chartboost.cacheInterstitial (CBLocation.HomeScreen);
 	}
 
+	void CacheChartboostRewardedVideo()
+	{
+		Chartboost.cacheRewardedVideo (CBLocation.HomeScreen);
+		// The event is static: a scene loaded again must not add a second handler.
+		Chartboost.didCompleteRewardedVideo -= HandleChartboostReward;
+		Chartboost.didCompleteRewardedVideo += HandleChartboostReward;
+	}
+
 
 
 
@@ -144,6 +153,9 @@ public class AdsNetwork : MonoBehaviour {
 				Advertisement.Show ("rewardedVideo", options);		
 			}
 		} else if (priority.Equals ("chartboost")) {
+			if (Chartboost.hasRewardedVideo (CBLocation.HomeScreen)) {
+				Chartboost.showRewardedVideo (CBLocation.HomeScreen);
+			}
 		}
 	}
 
@@ -154,6 +166,13 @@ public class AdsNetwork : MonoBehaviour {
 			if (IncentiveAdReward != null) {
 				IncentiveAdReward ();
 			}
+		}
+	}
+
+	private static void HandleChartboostReward(CBLocation location, int reward)
+	{
+		if (IncentiveAdReward != null) {
+			IncentiveAdReward ();
 		}
 	}
 

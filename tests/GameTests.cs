@@ -58,6 +58,7 @@ public class GameTests {
 
 	[Theory]
 	[InlineData ("unity", "Unity Ads: rewardedVideo")]
+	[InlineData ("chartboost", "Chartboost: rewarded video")]
 	public void IncentiveAdRaisesOneReward (string priority, string shown) {
 		AdsNetwork.IncentiveAdReward += Reward;
 		try {

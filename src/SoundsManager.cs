@@ -28,7 +28,7 @@ public class SoundsManager : MonoBehaviour {
 				// frame.
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource.GetComponent<AudioSource>().clip = button;
-				GetComponent<AudioSource>().Play();
+				audioSource.GetComponent<AudioSource>().Play();
 				break;
 			case 2: // background
 				PlayerPrefs.SetInt("soundvalue" ,0);
@@ -43,21 +43,21 @@ public class SoundsManager : MonoBehaviour {
 			case 4: // bite Rope
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource.GetComponent<AudioSource>().clip = bite;
-				GetComponent<AudioSource>().Play();
+				audioSource.GetComponent<AudioSource>().Play();
 				break;
 			case 5: // wow
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource.GetComponent<AudioSource>().clip = wow;
-				GetComponent<AudioSource>().Play();
+				audioSource.GetComponent<AudioSource>().Play();
 				break;
 			case 6: // thunder
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				audioSource.GetComponent<AudioSource>().clip = thunder;
-				GetComponent<AudioSource>().Play();
+				audioSource.GetComponent<AudioSource>().Play();
 				break;
 			case 7: // level failed
 				audioSource.GetComponent<AudioSource>().clip = levelfailed;
-				GetComponent<AudioSource>().Play();
+				audioSource.GetComponent<AudioSource>().Play();
 				PlayerPrefs.SetInt("soundvalue" ,0);
 				break;
 			// Mute codes stay stored, so the mute state is reapplied each frame until another code

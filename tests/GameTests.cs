@@ -109,6 +109,15 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void EffectCodesPlayTheSourceTheirClipIsSetOn () {
+		Engine.Reset ();
+		SoundsManager manager = new GameObject ("Sounds").AddComponent<SoundsManager> ();
+		manager.audioSource = new GameObject ("Effects").AddComponent<AudioSource> ();
+		manager.thunder = new AudioClip { name = "thunder" };
+		Assert.Contains ("Effects: plays thunder", Run ("sound 6"));
+	}
+
+	[Fact]
 	public void TurtleLogsItsClipCount () {
 		Assert.Contains ("animation pls: 2", Run ());
 	}
